@@ -55,7 +55,7 @@ namespace SilverlightApplication1
             {
                 // The grid gets ctx2's own entity set, so later loads into ctx2 show without
                 // rebinding.
-                RadGridJAR2.ItemsSource = ctx2.OrdersAndOrderDetails;
+                RadGridUnbound.ItemsSource = ctx2.OrdersAndOrderDetails;
             };           
         }
 

@@ -15,9 +15,9 @@ namespace SilverlightApplication1
         /// <summary>
         /// Separate contexts keep each mode's loaded entities apart.
         /// </summary>
-        NorthwindDomainContext ctx1 = new NorthwindDomainContext();
+        NorthwindDomainContext boundContext = new NorthwindDomainContext();
 
-        NorthwindDomainContext ctx2 = new NorthwindDomainContext();
+        NorthwindDomainContext unboundContext = new NorthwindDomainContext();
 
         public MainPage()
         {
@@ -33,35 +33,35 @@ namespace SilverlightApplication1
         {
             var context = new MyContext();
             DataContext = context;
-            var load = ctxLoad(ctx1);
+            var load = LoadOrders(boundContext);
 
             load.Completed += delegate(object s, EventArgs args)
             {
                 // Suspending around Clear and AddRange makes the grid refresh once for the whole
                 // batch, not once per record.
                 context.OrdersAndOrderDetails.SuspendNotifications();
-                // Clearing first stops repeated clicks from stacking copies, since ctx1 keeps
+                // Clearing first stops repeated clicks from stacking copies, since boundContext keeps
                 // every entity it has loaded.
                 context.OrdersAndOrderDetails.Clear();
-                context.OrdersAndOrderDetails.AddRange(ctx1.OrdersAndOrderDetails);                
+                context.OrdersAndOrderDetails.AddRange(boundContext.OrdersAndOrderDetails);                
                 context.OrdersAndOrderDetails.ResumeNotifications();
             };
         }
 
         private void Unbound_Click(object sender, RoutedEventArgs e)
         {            
-            var load = ctxLoad(ctx2);
+            var load = LoadOrders(unboundContext);
             load.Completed += (snd, ea) =>
             {
-                // The grid gets ctx2's own entity set, so later loads into ctx2 show without
+                // The grid gets unboundContext's own entity set, so later loads into unboundContext show without
                 // rebinding.
-                RadGridUnbound.ItemsSource = ctx2.OrdersAndOrderDetails;
+                RadGridUnbound.ItemsSource = unboundContext.OrdersAndOrderDetails;
             };           
         }
 
-        private LoadOperation<OrdersAndOrderDetails> ctxLoad(NorthwindDomainContext pctx)
+        private LoadOperation<OrdersAndOrderDetails> LoadOrders(NorthwindDomainContext context)
         {
-            return pctx.Load(pctx.GetOrdersAndOrderDetailsQuery());
+            return context.Load(context.GetOrdersAndOrderDetailsQuery());
         }        
     }  
 }
